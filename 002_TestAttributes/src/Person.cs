@@ -15,11 +15,11 @@ namespace TestAttributes
         [IsOddNumber]
         public int Age { get; set; }
 
-        [ToUpperAttribute(ToUpperTypes.FirsrUpper)]
+        [ToUpperAttribute(ToUpperTypes.FirstLetter)]
         public string FamilyName { get; set; }
 
 
-        [ToUpperAttribute(ToUpperTypes.FullUpper)]
+        [ToUpperAttribute(ToUpperTypes.AllLetters)]
         public string Name { get; set; }
 
 
