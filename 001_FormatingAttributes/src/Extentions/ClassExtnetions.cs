@@ -30,8 +30,8 @@ namespace Extentions
                     {
                         //get the type of attribute
                         var attributeClass = attribute.GetType();
-                        var StringInput = attributeClass.GetProperty("PropertyNames");
-                        string[] PropertyNames = (string[])StringInput.GetValue(attribute);
+                        var namesProperty = attributeClass.GetProperty("PropertyNames");
+                        string[] PropertyNames = (string[])namesProperty.GetValue(attribute);
 
                         StringBuilder stringBuilder = new StringBuilder();
 
@@ -93,9 +93,9 @@ namespace Extentions
                         var value = property.GetValue(input).ToString();
                         //get the type of attribute
                         var attributeClass = attribute.GetType();
-                        var attributeValue = attributeClass.GetProperty("Type");
+                        var typeProperty = attributeClass.GetProperty("Type");
 
-                        var type = (ToUpperTypes)attributeValue.GetValue(attribute);
+                        var type = (ToUpperTypes)typeProperty.GetValue(attribute);
                         // With several ToUpper attributes on one property, each result is written
                         // back, but the next one still starts from the value read at the top.
                         ToUpperAttribute(ref value,type);
