@@ -97,7 +97,7 @@ namespace Extentions
 
                         var type = (ToUpperTypes)typeProperty.GetValue(attribute);
                         // With several ToUpper attributes on one property, each result is written
-                        // back, but the next one still starts from the value read at the top.
+                        // back, and the next one starts from it.
                         ToUpperAttribute(ref value,type);
 
                         property.SetValue(input, value);
